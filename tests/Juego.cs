@@ -1,0 +1,48 @@
+using System;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+// Engine state is static: one test at a time.
+[assembly: CollectionBehavior (DisableTestParallelization = true)]
+
+// Starts the host's game afresh and drives it with the host's own commands.
+static class Juego
+{
+	internal static StringWriter salida;
+
+	// Loads level n as the host builds it; level 2 comes after level 1, as in play.
+	internal static void Nivel (int n, bool editor = true)
+	{
+		PlayerPrefs.DeleteAll ();
+		Time.timeScale = 1;
+		AudioListener.volume = 1;
+		Application.isEditor = editor;
+		salida = new StringWriter ();
+		Console.SetOut (salida);
+		Programa.Empezar ();
+		if (n > 0) {
+			Scene.Cargar (1);
+			Scene.Frame ();
+		}
+		if (n == 2)
+			Scene.Cargar (2);
+	}
+
+	internal static void Hacer (params string[] comandos)
+	{
+		foreach (string comando in comandos)
+			Programa.Ejecutar (comando);
+	}
+
+	internal static GameObject Objeto (string nombre)
+	{
+		return GameObject.Find (nombre);
+	}
+
+	internal static bool Gui (string llamada)
+	{
+		return GUI.llamadas.Any (l => l.Contains (llamada));
+	}
+}
