@@ -29,7 +29,7 @@ public class Graphical : MonoBehaviour {
 		PlayerPrefs.SetInt("music",music? 1 : 0);
 	}
 
-	void update () {
+	void Update () {
 		if (music == false)
 		{
 			AudioListener.volume = 0f;

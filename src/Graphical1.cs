@@ -71,7 +71,7 @@ public class Graphical1 : MonoBehaviour {
 		
 		}
 	
-	void update () {
+	void Update () {
 		if (music == false)
 		{
 			AudioListener.volume = 0f;
