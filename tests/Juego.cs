@@ -12,7 +12,8 @@ static class Juego
 {
 	internal static StringWriter salida;
 
-	// Loads level n as the host builds it; level 2 comes after level 1, as in play.
+	// Loads level n as the host builds it, after a frame of each level before it, as in play;
+	// level 2 is loaded and waits for its first frame.
 	internal static void Nivel (int n, bool editor = true)
 	{
 		PlayerPrefs.DeleteAll ();
@@ -22,6 +23,7 @@ static class Juego
 		salida = new StringWriter ();
 		Console.SetOut (salida);
 		Programa.Empezar ();
+		Scene.Frame ();
 		if (n > 0) {
 			Scene.Cargar (1);
 			Scene.Frame ();
@@ -44,5 +46,10 @@ static class Juego
 	internal static bool Gui (string llamada)
 	{
 		return GUI.llamadas.Any (l => l.Contains (llamada));
+	}
+
+	internal static int Veces (string linea)
+	{
+		return salida.ToString ().Split ('\n').Count (l => l.Contains (linea));
 	}
 }
