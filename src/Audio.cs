@@ -29,8 +29,10 @@ public class Audio : MonoBehaviour {
 			isPlaying = false;
 		}
 		else if(Time.timeScale == 1 && isPlaying == false){
-			audio.volume = 0.39f ;
-			audio.Play();
+			if (Music) {
+				audio.volume = 0.39f ;
+				audio.Play();
+			}
 			isPlaying = true;
 		}
 

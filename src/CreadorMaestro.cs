@@ -177,7 +177,7 @@ public class CreadorMaestro : MonoBehaviour {
 	
 	void Oleada4()
 	{
-		GameObject Automovil = (GameObject) Instantiate(autos[Random.Range(0,autos.Length)], creadores[3].transform.position, creadores[0].transform.rotation );
+		GameObject Automovil = (GameObject) Instantiate(autos[Random.Range(0,autos.Length)], creadores[3].transform.position, creadores[3].transform.rotation );
 		Automovil.transform.parent = GameObject.Find("Creador_1").transform;
 		
 		Invoke ("DefinirOleada", tiempo);	

@@ -24,8 +24,9 @@ public class Graphical : MonoBehaviour {
 	GameObject texto;
 
 	void Start () {
-		// Saves the current music setting at startup, so the game scene reads it even if options
-		// are never opened.
+		// Reads the saved music setting (the field's value when none is saved) and saves it back, so
+		// the game scene reads it even if options are never opened.
+		music = PlayerPrefs.GetInt("music", music? 1 : 0) != 0;
 		PlayerPrefs.SetInt("music",music? 1 : 0);
 	}
 

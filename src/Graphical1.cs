@@ -89,6 +89,7 @@ public class Graphical1 : MonoBehaviour {
 		if (publicidad < 3) 
 		{
 			Advertisement.Show();
+			publicidad = 3;
 		}
 		GUI.skin = DrunkDrivingSkin; 
 		GUI.Label (new Rect (0,Screen.height*0.45f, Screen.width, 100),"meters: "+puntaje);

@@ -10,14 +10,15 @@ public class manitos : MonoBehaviour {
 		if (Time.timeScale == 1) 
 		{
 			// Opacity drops 0.09 per frame until under 0.3, then 0.001 per frame; below 0.1 it
-			// only rises.
-			if (opacidad == 0) {
+			// rises as it fades on, and at 0 the hand is removed.
+			if (opacidad <= 0) {
 				Destroy (gameObject);
 				
 			}
 			else if (opacidad < 0.1) {
 				
 				transform.Translate(0,0.05f,0);
+				opacidad -= 0.001f;
 				
 				
 			}

@@ -33,6 +33,9 @@ public class ConduccionTests
 		Juego.Hacer ("click 260 40", "wait 0.02", "click 320 250", "wait 0.02");
 		Assert.Equal (1f, Time.timeScale);
 		Assert.Equal (0, Scene.nivel);
+		Juego.Hacer ("wait 0.02");
+		Assert.Equal (0, PlayerPrefs.GetInt ("music"));
+		Assert.Equal (0f, AudioListener.volume);
 	}
 
 	[Fact]
@@ -151,7 +154,7 @@ public class ConduccionTests
 	}
 
 	[Fact]
-	public void HandHintFadesThenRises ()
+	public void HandHintFadesThenRisesAndGoes ()
 	{
 		Juego.Nivel (1);
 		GameObject mano = Juego.Objeto ("Hand");
@@ -163,6 +166,8 @@ public class ConduccionTests
 		Assert.True (mano.renderer.material.color.a < 0.1f);
 		Juego.Hacer ("wait 0.1");
 		Assert.Equal (altura + 0.25f, mano.transform.position.y, 3);
+		Juego.Hacer ("wait 2");
+		Assert.Null (Juego.Objeto ("Hand"));
 	}
 
 	[Fact]

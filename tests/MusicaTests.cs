@@ -44,5 +44,7 @@ public class MusicaTests
 		Juego.Hacer ("click 140 250", "wait 0.04");
 		Assert.True (musica.isPlaying);
 		Assert.Equal (0.39f, musica.volume);
+		Juego.Hacer ("click 260 40", "wait 0.04", "click 230 480", "wait 0.04", "click 140 250", "wait 0.04");
+		Assert.False (musica.isPlaying);
 	}
 }

@@ -122,7 +122,7 @@ namespace UnityEngine
 	{
 		static readonly Dictionary<string, object> valores = new Dictionary<string, object> ();
 
-		public static int GetInt (string key) { return valores.TryGetValue (key, out object v) && v is int i ? i : 0; }
+		public static int GetInt (string key, int defaultValue = 0) { return valores.TryGetValue (key, out object v) && v is int i ? i : defaultValue; }
 		public static float GetFloat (string key) { return valores.TryGetValue (key, out object v) && v is float f ? f : 0; }
 		public static void SetInt (string key, int value) { valores[key] = value; }
 		public static void SetFloat (string key, float value) { valores[key] = value; }

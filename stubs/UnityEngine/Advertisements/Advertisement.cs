@@ -1,5 +1,5 @@
 // Stand-in for the ads SDK, which is not on this machine: with only the members that src/ calls.
-// No ad network is here: Show() prints that an ad is shown, once after each Initialize. See README.md.
+// No ad network is here: Show() prints that an ad is shown, each time once Initialize has run. See README.md.
 using System;
 
 namespace UnityEngine.Advertisements
@@ -32,7 +32,6 @@ namespace UnityEngine.Advertisements
 		{
 			if (listo)
 				Console.WriteLine ("Advertisement: ad shown");
-			listo = false;
 		}
 	}
 }
