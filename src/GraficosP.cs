@@ -90,9 +90,9 @@ public class GraficosP : MonoBehaviour {
 			GUI.skin = skinJuego;
 			// Truncated to whole meters for the label; Update overwrites it again next frame.
 			puntaje = (int)puntaje;
-			string texto = puntaje.ToString (); 
+			GUI.Label(new Rect(0,0,200,300),"Meters:" + puntaje.ToString());
 			// Narrow screens get a smaller pause button near the top-right corner.
-			GUI.Label(new Rect(0,0,200,300),"Meters:" + puntaje.ToString());if (Screen.width > 400) 
+			if (Screen.width > 400) 
 			{
 				if(GUI.Button(new Rect(Screen.width/2-15,0,Screen.width/6,85),string.Empty))
 				{
