@@ -2,7 +2,7 @@ using GooglePlayGames;
 using UnityEngine;
 using Xunit;
 
-// Jobs 3 to 6 and 9 to 12: the drive (level 1).
+// The drive (level 1).
 public class ConduccionTests
 {
 	static Transform Jugador { get { return Juego.Objeto ("Player").transform; } }

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Jobs 13 to 15: the game-over screen (level 2).
+// The game-over screen (level 2).
 public class FinTests
 {
 	[Fact]

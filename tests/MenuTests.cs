@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Job 1: the main menu.
+// The main menu.
 public class MenuTests
 {
 	[Fact]

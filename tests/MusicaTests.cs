@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Job 2: music on and off, and pause.
+// Music on and off, and pause.
 public class MusicaTests
 {
 	[Fact]

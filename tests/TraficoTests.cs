@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Jobs 7 and 8: traffic waves and cars.
+// Traffic waves and cars.
 public class TraficoTests
 {
 	static List<GameObject> Autos ()
